@@ -99,7 +99,6 @@ namespace EZ_5645S.Tests
             for (int i = 0; i < bytes.Length; i++)
                 Find<TextBox>("textBox" + (i + 6)).Text = bytes[i];
             Find<MaskedTextBox>("maskedTextBox1").Text = "05";
-            Find<MaskedTextBox>("maskedTextBox2").Text = "07";
             Assert.Equal("送出: " + sent + "  回傳: D6" + sent.Substring(2), Click(button, status));
         }
 
