@@ -97,12 +97,14 @@ namespace EZ_5645S
             try
             {
                 Console.WriteLine("Connecting COM PORT <" + Comport +">");
+                connclose();
                 port = new SerialPort(Comport, 9600, Parity.None, 8, StopBits.One); //initialize parameters
                 port.Open(); //connect
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.ToString(), "ERROR");
+                return;
             }
 
             port.Encoding = Encoding.UTF8;
@@ -438,6 +440,7 @@ namespace EZ_5645S
         {
             if (portName != Properties.Resources.INTERRUPTION)
             {//儲存此port Name          
+                connclose();
                 port = new SerialPort(portName, 9600, Parity.None, 8, StopBits.One);
                 if (port.IsOpen)
                     port.Close();
@@ -466,7 +469,7 @@ namespace EZ_5645S
                 port = null;
             else 
             {
-                if (port == null)
+                if (port == null || !port.PortName.Equals(portName))
                 {
                     try
                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using Xunit;
 
@@ -124,6 +125,46 @@ namespace EZ_5645S.Tests
         public void UnansweredIdShowsNoReply()
         {
             Find<ComboBox>("comboBoxID").SelectedItem = "05";
+            string shown = null;
+            Assert.Equal(1, ClosingMessages(delegate { shown = Click("btn_Single"); }));
+            Assert.Equal("送出: C6-05-00-57-01-00-00-00-01-FE  回傳: ", shown);
+        }
+
+        [Fact]
+        public void Job1_WritesGoToTheNewlyGivenPort()
+        {
+            Connection conn = new Connection();
+            conn.setPort(Run("readlink", "-f " + Port)[0]);
+            conn.setPort(Port);
+            Assert.Equal(Port, conn.getCOMport());
+        }
+
+        [Fact]
+        public void Job2_TestRunOnAnAbsentPortShowsTheErrorAndStops()
+        {
+            Connection conn = new Connection();
+            Assert.Equal(1, ClosingMessages(delegate { conn.TestRun("01", "/dev/ttyNONE", "", ""); }));
+        }
+
+        [Fact]
+        public void Job2_TestRunAfterAWriteLeavesNoSecondHandleOnThePort()
+        {
+            Click("btn_Single");
+            Click("btn_TestRun");
+            Click("btn_Single");
+            Assert.Single(Run("find", "-L /proc/" + Process.GetCurrentProcess().Id + "/fd -samefile " + Port));
+        }
+
+        // Gives the output lines of a command.
+        static string[] Run(string file, string arguments)
+        {
+            Process p = Process.Start(new ProcessStartInfo(file, arguments) { RedirectStandardOutput = true, UseShellExecute = false });
+            return p.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        // Runs the action while a timer closes each message box it shows; gives how many were closed.
+        int ClosingMessages(Action action)
+        {
             int closed = 0;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
@@ -137,9 +178,9 @@ namespace EZ_5645S.Tests
                     }
             };
             timer.Start();
-            Assert.Equal("送出: C6-05-00-57-01-00-00-00-01-FE  回傳: ", Click("btn_Single"));
+            action();
             timer.Stop();
-            Assert.Equal(1, closed);
+            return closed;
         }
     }
 }
