@@ -71,7 +71,7 @@ namespace EZ_5645S
         public void initialData()
         {
             string b = Form1.getCOMPORT;
-            string c = Form1.FcomboBoxID;
+            string c = Form1.form1comboBoxID;
 
             if (c != null)
             {
@@ -693,7 +693,7 @@ namespace EZ_5645S
             {
                 initialData();
 
-                data[1] = byte.Parse(Form1.FcomboBoxID.ToString(), NumberStyles.AllowHexSpecifier);
+                data[1] = byte.Parse(Form1.form1comboBoxID.ToString(), NumberStyles.AllowHexSpecifier);
                 data[4] = byte.Parse("01", NumberStyles.AllowHexSpecifier);
                 Convert.ToInt32(num.ToString(), 16);
                 //check為"1"時, data[5]設為00
@@ -780,7 +780,7 @@ namespace EZ_5645S
 
                         try
                         {
-                            string str1 = (string)Form1.form1comboBoxID;
+                            string str1 = Form1.form1comboBoxID;
                             if (str1 == null) str1 = "00";
                             port.Open();
                             data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);
@@ -819,7 +819,7 @@ namespace EZ_5645S
 
                         try
                         {
-                            string str1 = (string)Form1.form1comboBoxID;
+                            string str1 = Form1.form1comboBoxID;
                             if (str1 == null) str1 = "00";
                             port.Open();
                             data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);
@@ -854,7 +854,7 @@ namespace EZ_5645S
                         port.ReadTimeout = port.WriteTimeout = 500;
                         try
                         {
-                            string str1 = (string)Form1.form1comboBoxID; if (str1 == null) str1 = "00";
+                            string str1 = Form1.form1comboBoxID; if (str1 == null) str1 = "00";
                             port.Open();
                             data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);
                             port.Write(data, 0, data.Length);
@@ -890,7 +890,7 @@ namespace EZ_5645S
                         port.ReadTimeout = port.WriteTimeout = 500;
                         try
                         {
-                            string str1 = (string)Form1.form1comboBoxID; if (str1 == null) str1 = "00";
+                            string str1 = Form1.form1comboBoxID; if (str1 == null) str1 = "00";
 
                             port.Open();
                             data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);
@@ -930,7 +930,7 @@ namespace EZ_5645S
                         port.ReadTimeout = port.WriteTimeout = 500;
                         try
                         {
-                            string str1 = (string)Form1.form1comboBoxID; if (str1 == null)
+                            string str1 = Form1.form1comboBoxID; if (str1 == null)
                                 str1 = "00";
                             port.Open();
                             data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);

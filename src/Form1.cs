@@ -6,14 +6,9 @@ namespace EZ_5645S
     public partial class Form1 : Form
     {
         public static string getCOMPORT; //選擇的port
-        public static string FcomboBoxID; //選擇的ID
+        public static string form1comboBoxID; //選擇的ID
         public static string form1comboBoxID1;
         public static string form1comboBoxID2;
-
-        public static string form1comboBoxID
-        {
-            get { return FcomboBoxID; }
-        }
 
         private Connection conn;
 
@@ -60,7 +55,7 @@ namespace EZ_5645S
 
         private void comboBoxID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            FcomboBoxID = comboBoxID.Text;
+            form1comboBoxID = comboBoxID.Text;
             form1comboBoxID1 = comboBoxID1.Text;
             form1comboBoxID2 = comboBoxID2.Text;
         }
@@ -79,7 +74,7 @@ namespace EZ_5645S
             }
             conn.portopen(getCOMPORT);
             if (getCOMPORT != "error")
-                conn.TestRun(FcomboBoxID, getCOMPORT, "", "");
+                conn.TestRun(form1comboBoxID, getCOMPORT, "", "");
             toolStripStatusLabel2.Text = conn.getData();
         }
 
@@ -145,7 +140,7 @@ namespace EZ_5645S
 
         private void btn_SetID_Click(object sender, EventArgs e)
         {//重設ID
-            conn.setID(FcomboBoxID, form1comboBoxID1, form1comboBoxID2);
+            conn.setID(form1comboBoxID, form1comboBoxID1, form1comboBoxID2);
             conn.WriteId(getCOMPORT);
             showData(conn.receiveData());
         }
