@@ -70,7 +70,7 @@ namespace EZ_5645S
 
         public void initialData()
         {
-            string b = Form1.getCOMPORT;
+            string b = Form1.selectedPort;
             string c = Form1.form1comboBoxID;
 
             if (c != null)
@@ -451,7 +451,7 @@ namespace EZ_5645S
                 }
                 catch (Exception Ex)
                 {   
-                    Form1.getCOMPORT = "error";
+                    Form1.selectedPort = "error";
                     MessageBox.Show("請檢查硬體或連結方式");
                 }
             }

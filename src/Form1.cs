@@ -5,7 +5,7 @@ namespace EZ_5645S
 {
     public partial class Form1 : Form
     {
-        public static string getCOMPORT; //選擇的port
+        public static string selectedPort; //選擇的port
         public static string form1comboBoxID; //選擇的ID
         public static string form1comboBoxID1;
         public static string form1comboBoxID2;
@@ -42,14 +42,14 @@ namespace EZ_5645S
 
         private void send()
         {
-            conn.Write(getCOMPORT);
+            conn.Write(selectedPort);
             showData(conn.receiveData());
         }
 
         private void cmb_COMPort_SelectedIndexChanged(object sender, EventArgs e)
         {//切換 COM port
-            getCOMPORT = cmb_COMPort.Text;
-            conn.setPort2(getCOMPORT);
+            selectedPort = cmb_COMPort.Text;
+            conn.setPort2(selectedPort);
             toolStripStatusLabel1.Text = conn.getCOMport();
         }
 
@@ -67,14 +67,14 @@ namespace EZ_5645S
 
         private void btn_TestRun_Click(object sender, EventArgs e)
         {//測試
-            if (getCOMPORT == Properties.Resources.INTERRUPTION)
+            if (selectedPort == Properties.Resources.INTERRUPTION)
             {
                 toolStripStatusLabel2.Text = "如需執行請先選擇 Com port....";
                 return;
             }
-            conn.portopen(getCOMPORT);
-            if (getCOMPORT != "error")
-                conn.TestRun(form1comboBoxID, getCOMPORT, "", "");
+            conn.portopen(selectedPort);
+            if (selectedPort != "error")
+                conn.TestRun(form1comboBoxID, selectedPort, "", "");
             toolStripStatusLabel2.Text = conn.getData();
         }
 
@@ -87,7 +87,7 @@ namespace EZ_5645S
         private void btn_IdAll_Click(object sender, EventArgs e)
         {//取得ID-所有燈
             conn.idBtnControl(status, textBox6.Text);
-            conn.WriteByIdBtn(getCOMPORT);
+            conn.WriteByIdBtn(selectedPort);
             string receive = conn.receiveData2();
             if (receive != "")
                 conn.readID(receive.Split('-')[1]);
@@ -121,14 +121,14 @@ namespace EZ_5645S
         private void btn_Loadset_Click(object sender, EventArgs e)
         {//設定LoadEX
             conn.Loadset(status);
-            conn.SetLoad(getCOMPORT);
+            conn.SetLoad(selectedPort);
             showData(conn.receiveData());
         }
 
         private void btn_Reset_Click(object sender, EventArgs e)
         {//重置LoadEX
             conn.Reset(status);
-            conn.SetWrite(getCOMPORT);
+            conn.SetWrite(selectedPort);
             showData(conn.receiveData());
         }
 
@@ -141,7 +141,7 @@ namespace EZ_5645S
         private void btn_SetID_Click(object sender, EventArgs e)
         {//重設ID
             conn.setID(form1comboBoxID, form1comboBoxID1, form1comboBoxID2);
-            conn.WriteId(getCOMPORT);
+            conn.WriteId(selectedPort);
             showData(conn.receiveData());
         }
 
@@ -154,21 +154,21 @@ namespace EZ_5645S
         private void btn_Restoration_Click(object sender, EventArgs e)
         {//設定復電開啟關閉暫存
             conn.setRestoration(status, textBox9.Text);
-            conn.ResWrite(getCOMPORT);
+            conn.ResWrite(selectedPort);
             showData(conn.receiveData());
         }
 
         private void btn_Restoration1_Click(object sender, EventArgs e)
         {//設定復電開啟關閉暫存
             conn.setRestoration1(status, textBox9.Text);
-            conn.ResWrite(getCOMPORT);
+            conn.ResWrite(selectedPort);
             showData(conn.receiveData());
         }
 
         private void btn_Restoration2_Click(object sender, EventArgs e)
         {//獲取復電設定
             conn.setRestoration2(status, textBox9.Text);
-            conn.ResWrite(getCOMPORT);
+            conn.ResWrite(selectedPort);
             showData(conn.receiveData());
         }
 

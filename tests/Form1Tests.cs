@@ -54,7 +54,7 @@ namespace EZ_5645S.Tests
             Assert.Equal(Port, Strip[0].Text);
             ports.SelectedIndex = 0;
             Assert.Equal("", Strip[0].Text);
-            Assert.Equal(ports.Items[0], Form1.getCOMPORT);
+            Assert.Equal(ports.Items[0], Form1.selectedPort);
         }
 
         [Fact]
