@@ -70,12 +70,9 @@ namespace EZ_5645S
 
         public void initialData()
         {
-            string b = Form1.selectedPort;
-            string c = Form1.form1comboBoxID;
-
-            if (c != null)
+            if (Form1.form1comboBoxID != null)
             {
-                    id = c;
+                id = Form1.form1comboBoxID;
             }
 
             data[0] = byte.Parse("C6", NumberStyles.AllowHexSpecifier);
@@ -693,9 +690,9 @@ namespace EZ_5645S
             {
                 initialData();
 
-                data[1] = byte.Parse(Form1.form1comboBoxID.ToString(), NumberStyles.AllowHexSpecifier);
+                data[1] = byte.Parse(Form1.form1comboBoxID, NumberStyles.AllowHexSpecifier);
                 data[4] = byte.Parse("01", NumberStyles.AllowHexSpecifier);
-                Convert.ToInt32(num.ToString(), 16);
+                Convert.ToInt32(num, 16);
                 //check為"1"時, data[5]設為00
                 if (check == "1")
                 {
@@ -720,7 +717,7 @@ namespace EZ_5645S
                             break;
                         }
                     case 2: { data[8] = byte.Parse("0F", NumberStyles.AllowHexSpecifier); break; }
-                    case 3: { data[1] =  byte.Parse(id.ToString(), NumberStyles.AllowHexSpecifier); data[3] = byte.Parse("52", NumberStyles.AllowHexSpecifier); data[8] = byte.Parse("00", NumberStyles.AllowHexSpecifier); break; }
+                    case 3: { data[1] =  byte.Parse(id, NumberStyles.AllowHexSpecifier); data[3] = byte.Parse("52", NumberStyles.AllowHexSpecifier); data[8] = byte.Parse("00", NumberStyles.AllowHexSpecifier); break; }
                 }
             }
             catch (Exception Ex)
@@ -739,7 +736,7 @@ namespace EZ_5645S
             initialData();
 
             data[4] = byte.Parse("01", NumberStyles.AllowHexSpecifier);
-            Convert.ToInt32(num.ToString(), 16);
+            Convert.ToInt32(num, 16);
             data[5] = byte.Parse(num, NumberStyles.AllowHexSpecifier);
 
             switch (status)
@@ -970,12 +967,9 @@ namespace EZ_5645S
                         port.ReadTimeout = port.WriteTimeout = 500;
                         try
                         {
-                            string str1 = "7F";
-
-                            string str2 = "52";
                             port.Open();
-                            data[1] = byte.Parse(str1, NumberStyles.AllowHexSpecifier);
-                            data[3] = byte.Parse(str2, NumberStyles.AllowHexSpecifier);
+                            data[1] = byte.Parse("7F", NumberStyles.AllowHexSpecifier);
+                            data[3] = byte.Parse("52", NumberStyles.AllowHexSpecifier);
                             port.Write(data, 0, data.Length);
                         }
                         catch (Exception Ex)
